@@ -6,6 +6,35 @@ namespace BQ80XRWLib
   
   
   /// <summary>
+  /// The control's dispatch event interface. It declares no events, so a sink implements no
+  /// member.
+  /// </summary>
+  [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+  public interface _DBq80xRWEvents
+  {
+  }
+  
+  /// <summary>
+  /// The event side of the coclass. It is empty, as _DBq80xRWEvents is.
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  public interface _DBq80xRWEvents_Event
+  {
+  }
+  
+  /// <summary>
+  /// The coclass interface: the default interface _DBq80xRW and its events, under the default
+  /// interface's GUID. new Bq80xRW() creates a Bq80xRWClass.
+  /// </summary>
+  [System.Runtime.InteropServices.GuidAttribute("A658C3CC-EB8F-4CD6-913F-F31981A0CCA2")]
+  [System.Runtime.InteropServices.CoClassAttribute(typeof(Bq80xRWClass))]
+  [System.Runtime.InteropServices.ComImportAttribute()]
+  public interface Bq80xRW : _DBq80xRW, _DBq80xRWEvents_Event
+  {
+  }
+  
+  /// <summary>
   /// This is the managed sink helper that receives _DBq80xRWEvents callbacks. It is hidden from
   /// type-library browsers.
   /// </summary>
