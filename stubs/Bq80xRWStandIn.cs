@@ -136,6 +136,15 @@ namespace BQ80XRWLib.Stubs
             return Target(nTargetID) << 8 | (nSmbCmd & 0xFF);
         }
 
+        /// <summary>
+        /// The bytes last written to a target's SMBus command, none if never.
+        /// </summary>
+        private byte[] Stored(System.Int16 nSmbCmd, System.Int16 nTargetID)
+        {
+            byte[] stored;
+            return smbus.TryGetValue(Register(nSmbCmd, nTargetID), out stored) ? stored : new byte[0];
+        }
+
         private string Boards(System.Int32 nNumBrdsToGet, ref System.Int32 nNumBrds, bool freeOnly)
         {
             string[] listed = boards.Where(b => !freeOnly || b != open).Take(Math.Max(0, nNumBrdsToGet)).ToArray();
@@ -241,9 +250,7 @@ namespace BQ80XRWLib.Stubs
             System.Int16 status = Status();
             if (status == 0)
             {
-                byte[] stored;
-                smbus.TryGetValue(Register(nSmbCmd, nTargetID), out stored);
-                nWord = BitConverter.ToInt16((stored ?? new byte[0]).Concat(new byte[] { 0xFF, 0xFF }).ToArray(), 0);
+                nWord = BitConverter.ToInt16(Stored(nSmbCmd, nTargetID).Concat(new byte[] { 0xFF, 0xFF }).ToArray(), 0);
             }
             return Trace(status, "ReadSMBusWord", nSmbCmd, nWord, nTargetID);
         }
@@ -264,9 +271,7 @@ namespace BQ80XRWLib.Stubs
             System.Int16 status = Status();
             if (status == 0)
             {
-                byte[] stored;
-                smbus.TryGetValue(Register(nSmbCmd, nTargetID), out stored);
-                DataBlock = (stored ?? new byte[0]).ToArray();
+                DataBlock = Stored(nSmbCmd, nTargetID).ToArray();
                 nLen = (System.Int16)((byte[])DataBlock).Length;
             }
             return Trace(status, "ReadSMBusBlock", nSmbCmd, DataBlock, nLen, nTargetID);
