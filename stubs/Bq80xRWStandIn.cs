@@ -668,14 +668,24 @@ namespace BQ80XRWLib.Stubs
         }
 
         /// <summary>
-        /// Programs the S-record file into instruction flash after checking that it and the other
-        /// named files exist; a bad file writes nothing.
+        /// Parses the S-record file once it and the other named files exist; a missing file or a
+        /// bad record gives BadFile and no image.
+        /// </summary>
+        private System.Int16 LoadSrec(out Memory image, string filename, params string[] cfgFiles)
+        {
+            System.Int16 status = FileStatus(cfgFiles.Concat(new[] { filename }).ToArray());
+            image = status == 0 ? ParseSrec(filename) : null;
+            return status == 0 && image == null ? BadFile : status;
+        }
+
+        /// <summary>
+        /// Programs the S-record file into instruction flash; a bad file writes nothing.
         /// </summary>
         private System.Int16 ProgramSrecFile(string filename, params string[] cfgFiles)
         {
-            System.Int16 status = FileStatus(cfgFiles.Concat(new[] { filename }).ToArray());
-            Memory image = status == 0 ? ParseSrec(filename) : null;
-            if (image != null)
+            Memory image;
+            System.Int16 status = LoadSrec(out image, filename, cfgFiles);
+            if (status == 0)
             {
                 Erase();
                 foreach (KeyValuePair<System.Int32, byte> b in image)
@@ -683,7 +693,7 @@ namespace BQ80XRWLib.Stubs
                     instrFlash[b.Key] = b.Value;
                 }
             }
-            return status == 0 && image == null ? BadFile : status;
+            return status;
         }
 
         public System.Int16 ProgramFromSrec(ref string Filename)
@@ -703,9 +713,9 @@ namespace BQ80XRWLib.Stubs
 
         public System.Int16 CompareSrecWithCfg(ref string Filename, ref string BCfgFilename, ref string PCfgFilename)
         {
-            System.Int16 status = FileStatus(Filename, BCfgFilename, PCfgFilename);
-            Memory image = status == 0 ? ParseSrec(Filename) : null;
-            if (status == 0 && (image == null || image.Any(b => instrFlash.Read(b.Key, 1)[0] != b.Value)))
+            Memory image;
+            System.Int16 status = LoadSrec(out image, Filename, BCfgFilename, PCfgFilename);
+            if (status == 0 && image.Any(b => instrFlash.Read(b.Key, 1)[0] != b.Value))
             {
                 status = BadFile;
             }
