@@ -64,8 +64,8 @@ namespace BQ80XRWLib
   /// </summary>
   [System.Runtime.InteropServices.GuidAttribute("1B7EF35A-E675-4F2A-884A-BF935171EA02")]
   [System.Runtime.InteropServices.ComSourceInterfacesAttribute("BQ80XRWLib._DBq80xRWEvents\0\0")]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-  [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
+  [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
   [System.Runtime.InteropServices.ComImportAttribute()]
   public class Bq80xRWClass : _DBq80xRW, Bq80xRW, _DBq80xRWEvents_Event
   {
