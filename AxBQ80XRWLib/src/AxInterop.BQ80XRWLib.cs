@@ -45,8 +45,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteSMBusWord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteSMBusWord(nSmbCmd, nWord, nTargetID);
-			return ret;
+			return this.ocx.WriteSMBusWord(nSmbCmd, nWord, nTargetID);
 		}
 		
 		/// <summary>
@@ -59,8 +58,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadSMBusWord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadSMBusWord(nSmbCmd, ref nWord, nTargetID);
-			return ret;
+			return this.ocx.ReadSMBusWord(nSmbCmd, ref nWord, nTargetID);
 		}
 		
 		/// <summary>
@@ -73,8 +71,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteSMBusBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteSMBusBlock(nSmbCmd, dataBlock, len, nTargetID);
-			return ret;
+			return this.ocx.WriteSMBusBlock(nSmbCmd, dataBlock, len, nTargetID);
 		}
 		
 		/// <summary>
@@ -87,8 +84,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadSMBusBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadSMBusBlock(nSmbCmd, ref dataBlock, ref nLen, nTargetID);
-			return ret;
+			return this.ocx.ReadSMBusBlock(nSmbCmd, ref dataBlock, ref nLen, nTargetID);
 		}
 		
 		/// <summary>
@@ -100,8 +96,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("OpenDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.OpenDevice(ref devName);
-			return ret;
+			return this.ocx.OpenDevice(ref devName);
 		}
 		
 		public virtual System.Int16 CloseDevice()
@@ -110,8 +105,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CloseDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.CloseDevice();
-			return ret;
+			return this.ocx.CloseDevice();
 		}
 		
 		/// <summary>
@@ -146,8 +140,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("PutPacket", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.PutPacket(nLen, ref vPkt, ref nBytesPut);
-			return ret;
+			return this.ocx.PutPacket(nLen, ref vPkt, ref nBytesPut);
 		}
 		
 		public virtual System.Int16 GetPacket(System.Int32 nLen, ref object vPkt, ref System.Int32 nBytesPut)
@@ -156,8 +149,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetPacket", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GetPacket(nLen, ref vPkt, ref nBytesPut);
-			return ret;
+			return this.ocx.GetPacket(nLen, ref vPkt, ref nBytesPut);
 		}
 		
 		public virtual System.Int16 WriteSMBusCmd(System.Int16 nSmbCmd, System.Int16 nTargetID)
@@ -166,8 +158,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteSMBusCmd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteSMBusCmd(nSmbCmd, nTargetID);
-			return ret;
+			return this.ocx.WriteSMBusCmd(nSmbCmd, nTargetID);
 		}
 		
 		public virtual System.Int16 I2CReadWrite(BQ80XRWLib.I2COperation nOperation, System.Int16 nTargetAddrOrData, System.Int16 nWordAddr, ref System.Int16 nData)
@@ -176,8 +167,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("I2CReadWrite", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.I2CReadWrite(nOperation, nTargetAddrOrData, nWordAddr, ref nData);
-			return ret;
+			return this.ocx.I2CReadWrite(nOperation, nTargetAddrOrData, nWordAddr, ref nData);
 		}
 		
 		public virtual System.Int16 CheckForError()
@@ -186,8 +176,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CheckForError", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.CheckForError();
-			return ret;
+			return this.ocx.CheckForError();
 		}
 		
 		public virtual System.Int16 WriteOneWire(BQ80XRWLib.OneWireType eType, System.Int16 nOneWireCmd, System.Int16 nWord)
@@ -196,8 +185,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteOneWire", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteOneWire(eType, nOneWireCmd, nWord);
-			return ret;
+			return this.ocx.WriteOneWire(eType, nOneWireCmd, nWord);
 		}
 		
 		public virtual System.Int16 ReadOneWire(BQ80XRWLib.OneWireType eType, System.Int16 nOneWireCmd, ref System.Int16 nWord)
@@ -206,8 +194,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadOneWire", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadOneWire(eType, nOneWireCmd, ref nWord);
-			return ret;
+			return this.ocx.ReadOneWire(eType, nOneWireCmd, ref nWord);
 		}
 		
 		/// <summary>
@@ -220,8 +207,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteReadI2CBlockOnSMB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteReadI2CBlockOnSMB(nSubCmd, nWR_size, nRD_size, ref dataBlock, ref nLen, nTargetID);
-			return ret;
+			return this.ocx.WriteReadI2CBlockOnSMB(nSubCmd, nWR_size, nRD_size, ref dataBlock, ref nLen, nTargetID);
 		}
 		
 		public virtual System.Int16 ReadI2CBlockOnSMB(System.Int16 nSubCmd, ref object dataBlock, ref System.Int16 nLen, System.Int16 nTargetID)
@@ -230,8 +216,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadI2CBlockOnSMB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadI2CBlockOnSMB(nSubCmd, ref dataBlock, ref nLen, nTargetID);
-			return ret;
+			return this.ocx.ReadI2CBlockOnSMB(nSubCmd, ref dataBlock, ref nLen, nTargetID);
 		}
 		
 		public virtual System.Int16 WriteI2CBlockOnSMB(System.Int16 nSubCmd, object dataBlock, System.Int16 nLen, System.Int16 nTargetID)
@@ -240,8 +225,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteI2CBlockOnSMB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteI2CBlockOnSMB(nSubCmd, dataBlock, nLen, nTargetID);
-			return ret;
+			return this.ocx.WriteI2CBlockOnSMB(nSubCmd, dataBlock, nLen, nTargetID);
 		}
 		
 		public virtual System.Int16 ReadI2CBlockNcmdOnSMB(ref object dataBlock, ref System.Int16 nLen, System.Int16 nTargetID)
@@ -250,8 +234,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadI2CBlockNcmdOnSMB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadI2CBlockNcmdOnSMB(ref dataBlock, ref nLen, nTargetID);
-			return ret;
+			return this.ocx.ReadI2CBlockNcmdOnSMB(ref dataBlock, ref nLen, nTargetID);
 		}
 		
 		/// <summary>
@@ -263,8 +246,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ProgramFromSrec", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ProgramFromSrec(ref filename);
-			return ret;
+			return this.ocx.ProgramFromSrec(ref filename);
 		}
 		
 		public virtual System.Int16 ProgramFromSrecWithCfg(ref string filename, ref string bCfgFilename, ref string pCfgFilename)
@@ -273,8 +255,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ProgramFromSrecWithCfg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ProgramFromSrecWithCfg(ref filename, ref bCfgFilename, ref pCfgFilename);
-			return ret;
+			return this.ocx.ProgramFromSrecWithCfg(ref filename, ref bCfgFilename, ref pCfgFilename);
 		}
 		
 		public virtual System.Int16 CompareSrecWithCfg(ref string filename, ref string bCfgFilename, ref string pCfgFilename)
@@ -283,8 +264,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CompareSrecWithCfg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.CompareSrecWithCfg(ref filename, ref bCfgFilename, ref pCfgFilename);
-			return ret;
+			return this.ocx.CompareSrecWithCfg(ref filename, ref bCfgFilename, ref pCfgFilename);
 		}
 		
 		/// <summary>
@@ -308,8 +288,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("I2CReadBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.I2CReadBlock(nWordAddr, ref dataBlock, ref nExpectedLen, nTargetID);
-			return ret;
+			return this.ocx.I2CReadBlock(nWordAddr, ref dataBlock, ref nExpectedLen, nTargetID);
 		}
 		
 		public virtual System.Int16 I2CWriteBlock(System.Int16 nWordAddr, object dataBlock, System.Int16 nLen, System.Int16 nTargetID)
@@ -318,8 +297,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("I2CWriteBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.I2CWriteBlock(nWordAddr, dataBlock, nLen, nTargetID);
-			return ret;
+			return this.ocx.I2CWriteBlock(nWordAddr, dataBlock, nLen, nTargetID);
 		}
 		
 		public virtual System.Int16 GetEV2300Version(ref System.Int16 nVersion, ref System.Int16 nRevision)
@@ -328,8 +306,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEV2300Version", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GetEV2300Version(ref nVersion, ref nRevision);
-			return ret;
+			return this.ocx.GetEV2300Version(ref nVersion, ref nRevision);
 		}
 		
 		public virtual System.Int16 BlastPackets(ref string filename)
@@ -338,8 +315,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("BlastPackets", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.BlastPackets(ref filename);
-			return ret;
+			return this.ocx.BlastPackets(ref filename);
 		}
 		
 		/// <summary>
@@ -352,8 +328,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ProgramFlash", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ProgramFlash(nDataFlashStartAddr, nInstrFlashStartAddr, ref pDataFlashBlock, nDataFlashSz, nRsvdDataFlashSz, ref pInstrFlashBlock, nInstrFlashSz, nTargetID);
-			return ret;
+			return this.ocx.ProgramFlash(nDataFlashStartAddr, nInstrFlashStartAddr, ref pDataFlashBlock, nDataFlashSz, nRsvdDataFlashSz, ref pInstrFlashBlock, nInstrFlashSz, nTargetID);
 		}
 		
 		/// <summary>
@@ -366,8 +341,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadFlash", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadFlash(nDataFlashStartAddr, nInstrFlashStartAddr, ref pDataFlashBlock, ref nDataFlashSz, ref pInstrFlashBlock, ref nInstrFlashSz, nTargetID);
-			return ret;
+			return this.ocx.ReadFlash(nDataFlashStartAddr, nInstrFlashStartAddr, ref pDataFlashBlock, ref nDataFlashSz, ref pInstrFlashBlock, ref nInstrFlashSz, nTargetID);
 		}
 		
 		public virtual System.Int16 GPIOWrite(System.Int16 nMask, System.Int16 nData)
@@ -376,8 +350,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GPIOWrite", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GPIOWrite(nMask, nData);
-			return ret;
+			return this.ocx.GPIOWrite(nMask, nData);
 		}
 		
 		public virtual System.Int16 GPIORead(System.Int16 nMask, ref System.Int16 nData)
@@ -386,8 +359,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GPIORead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GPIORead(nMask, ref nData);
-			return ret;
+			return this.ocx.GPIORead(nMask, ref nData);
 		}
 		
 		public virtual System.Int16 GPIOMask(System.Int16 nMask)
@@ -396,8 +368,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GPIOMask", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GPIOMask(nMask);
-			return ret;
+			return this.ocx.GPIOMask(nMask);
 		}
 		
 		public virtual System.Int16 MassEraseOption(System.Int16 nAllow)
@@ -406,8 +377,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MassEraseOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.MassEraseOption(nAllow);
-			return ret;
+			return this.ocx.MassEraseOption(nAllow);
 		}
 		
 		public virtual System.Int16 GetEV2300Name(ref object nameDataBlock, ref System.Int16 nLen)
@@ -416,8 +386,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEV2300Name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.GetEV2300Name(ref nameDataBlock, ref nLen);
-			return ret;
+			return this.ocx.GetEV2300Name(ref nameDataBlock, ref nLen);
 		}
 		
 		public virtual System.Int16 SetEV2300Name(object nameDataBlock, System.Int16 nLen)
@@ -426,8 +395,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetEV2300Name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SetEV2300Name(nameDataBlock, nLen);
-			return ret;
+			return this.ocx.SetEV2300Name(nameDataBlock, nLen);
 		}
 		
 		/// <summary>
@@ -440,8 +408,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ConfigureTarget", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ConfigureTarget(nPFRowEraseDelay, nPFMassEraseDelay, nPFProgRowDelay, nDFRowEraseDelay, nDFMassEraseDelay, nDFProgRowDelay, nPFEraseRowSize, nPFProgRowSize, nDFEraseRowSize, nDFProgRowSize, nRsvd1, nRsvd2);
-			return ret;
+			return this.ocx.ConfigureTarget(nPFRowEraseDelay, nPFMassEraseDelay, nPFProgRowDelay, nDFRowEraseDelay, nDFMassEraseDelay, nDFProgRowDelay, nPFEraseRowSize, nPFProgRowSize, nDFEraseRowSize, nDFProgRowSize, nRsvd1, nRsvd2);
 		}
 		
 		/// <summary>
@@ -453,8 +420,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("HCF", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.HCF(nAuthCode);
-			return ret;
+			return this.ocx.HCF(nAuthCode);
 		}
 		
 		public virtual System.Int16 ProgramSrec(ref string filename, System.Int16 nProtocol, System.Int32 nPlatform)
@@ -463,8 +429,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ProgramSrec", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ProgramSrec(ref filename, nProtocol, nPlatform);
-			return ret;
+			return this.ocx.ProgramSrec(ref filename, nProtocol, nPlatform);
 		}
 		
 		public virtual System.Int16 SDQReadBlock(ref object dataBlock, ref System.Int16 nExpectedLen)
@@ -473,8 +438,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SDQReadBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SDQReadBlock(ref dataBlock, ref nExpectedLen);
-			return ret;
+			return this.ocx.SDQReadBlock(ref dataBlock, ref nExpectedLen);
 		}
 		
 		/// <summary>
@@ -487,8 +451,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SDQWriteBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SDQWriteBlock(dataBlock, nLen, nTypeBits, nPulseSetupFactor, nPulseHoldFactor);
-			return ret;
+			return this.ocx.SDQWriteBlock(dataBlock, nLen, nTypeBits, nPulseSetupFactor, nPulseHoldFactor);
 		}
 		
 		public virtual System.Int16 SDQProgBlockCustom(object dataBlock, System.Int16 nLen, System.Int16 nPulseSetupFactor, System.Int16 nPulseHoldFactor)
@@ -497,8 +460,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SDQProgBlockCustom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SDQProgBlockCustom(dataBlock, nLen, nPulseSetupFactor, nPulseHoldFactor);
-			return ret;
+			return this.ocx.SDQProgBlockCustom(dataBlock, nLen, nPulseSetupFactor, nPulseHoldFactor);
 		}
 		
 		public virtual System.Int16 ReadSrec(ref string filename, System.Int16 nFileFormat, System.Int16 nProtocol, System.Int32 nPlatform)
@@ -507,8 +469,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadSrec", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadSrec(ref filename, nFileFormat, nProtocol, nPlatform);
-			return ret;
+			return this.ocx.ReadSrec(ref filename, nFileFormat, nProtocol, nPlatform);
 		}
 		
 		/// <summary>
@@ -521,8 +482,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetTUSBCharacteristic1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SetTUSBCharacteristic1(bytCharacteristic1, bytMask);
-			return ret;
+			return this.ocx.SetTUSBCharacteristic1(bytCharacteristic1, bytMask);
 		}
 		
 		/// <summary>
@@ -535,8 +495,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetOcxCharacteristic1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SetOcxCharacteristic1(nCharacteristic1, nMask);
-			return ret;
+			return this.ocx.SetOcxCharacteristic1(nCharacteristic1, nMask);
 		}
 
         /// <summary>
@@ -550,8 +509,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadDQBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadDQBlock(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
-			return ret;
+			return this.ocx.ReadDQBlock(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
         }
 		
 		public virtual System.Int16 ReadHDQ8Block(System.Int16 nMemAddr, BQ80XRWLib.qBR_Ctl breakControl, System.Int16 blkLen, ref object dataBlock, ref System.Int16 nLen)
@@ -560,8 +518,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadHDQ8Block", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadHDQ8Block(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
-			return ret;
+			return this.ocx.ReadHDQ8Block(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
 		}
 		
 		public virtual System.Int16 ReadHDQ16Block(System.Int16 nMemAddr, BQ80XRWLib.qBR_Ctl breakControl, System.Int16 blkLen, ref object dataBlock, ref System.Int16 nLen)
@@ -570,8 +527,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("ReadHDQ16Block", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.ReadHDQ16Block(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
-			return ret;
+			return this.ocx.ReadHDQ16Block(nMemAddr, breakControl, blkLen, ref dataBlock, ref nLen);
 		}
 		
 		public virtual System.Int16 WriteDQBlock(System.Int16 nMemAddr, BQ80XRWLib.qBR_Ctl breakControl, System.Int16 blkLen, object dataBlock)
@@ -580,8 +536,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteDQBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteDQBlock(nMemAddr, breakControl, blkLen, dataBlock);
-			return ret;
+			return this.ocx.WriteDQBlock(nMemAddr, breakControl, blkLen, dataBlock);
 		}
 		
 		public virtual System.Int16 WriteHDQ8Block(System.Int16 nMemAddr, BQ80XRWLib.qBR_Ctl breakControl, System.Int16 blkLen, object dataBlock)
@@ -590,8 +545,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteHDQ8Block", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteHDQ8Block(nMemAddr, breakControl, blkLen, dataBlock);
-			return ret;
+			return this.ocx.WriteHDQ8Block(nMemAddr, breakControl, blkLen, dataBlock);
 		}
 		
 		public virtual System.Int16 WriteHDQ16Block(System.Int16 nMemAddr, BQ80XRWLib.qBR_Ctl breakControl, System.Int16 blkLen, object dataBlock)
@@ -600,8 +554,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("WriteHDQ16Block", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.WriteHDQ16Block(nMemAddr, breakControl, blkLen, dataBlock);
-			return ret;
+			return this.ocx.WriteHDQ16Block(nMemAddr, breakControl, blkLen, dataBlock);
 		}
 		
 		public virtual System.Int16 SetSMBPortForI2C(System.Int16 bSet)
@@ -610,8 +563,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetSMBPortForI2C", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SetSMBPortForI2C(bSet);
-			return ret;
+			return this.ocx.SetSMBPortForI2C(bSet);
 		}
 		
 		public virtual System.Int16 SPI_Setup(System.Int16 mode, System.Int16 speedKHz, System.Int16 isMSB, System.Int16 cS_Attributes)
@@ -620,8 +572,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SPI_Setup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SPI_Setup(mode, speedKHz, isMSB, cS_Attributes);
-			return ret;
+			return this.ocx.SPI_Setup(mode, speedKHz, isMSB, cS_Attributes);
 		}
 		
 		/// <summary>
@@ -634,8 +585,7 @@ namespace AxBQ80XRWLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SPI_WriteRead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = this.ocx.SPI_WriteRead(nNumWrBytes, wrDataBlock, ref pnNumRdBytes, ref rdDataBlock);
-			return ret;
+			return this.ocx.SPI_WriteRead(nNumWrBytes, wrDataBlock, ref pnNumRdBytes, ref rdDataBlock);
 		}
 		
 		/// <summary>
